@@ -84,10 +84,13 @@ public class JobTests
     }
 
     [Fact]
-    public void MoreOpensTheDeveloperPage()
+    public void LinksOpenTheDeveloperPageAndTheRatingAddress()
     {
-        OpenMenu().more();
+        var menu = OpenMenu();
+        menu.more();
         AssertPrinted("[url] https://play.google.com/store/apps/developer?id=Sample+Developer");
+        menu.Rate_us();
+        AssertPrinted("[url] ");
     }
 
     [Fact]
