@@ -17,9 +17,9 @@ public class Main_menu : MonoBehaviour
     public GameObject sound_btn;
     public GameObject pistol, gun, revolver, right1, right2, left1, left2,countinue1,countinue2,countinue3;
     /// <summary>
-    /// True while sound is muted; starts false, so the first Sound() press mutes.
+    /// Starts false, so the first Sound() press mutes.
     /// </summary>
-    bool volume;
+    bool muted;
     /// <summary>
     /// Chosen gun carried into the level scene: 1 pistol, 2 revolver, 3 machine gun; Play reads it
     /// in Start.
@@ -61,19 +61,19 @@ public class Main_menu : MonoBehaviour
     public void Sound()
     {
         AudioSource.PlayClipAtPoint(btn_click, transform.position);
-        if (!volume)
+        if (!muted)
         {
             // Index 1 is the muted sprite and index 0 the sound-on sprite, so sound_img needs at
             // least two entries.
             sound_btn.GetComponent<Image>().sprite = sound_img[1];
             AudioListener.volume = 0f;
-            volume = true;
+            muted = true;
         }
         else
         {
             AudioListener.volume = 1f;
             sound_btn.GetComponent<Image>().sprite = sound_img[0];
-            volume = false;
+            muted = false;
         }
     }
     public void yes()
