@@ -9,7 +9,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// The jobs of shared/JOBS.md, through the scenes as the start builds them; what the stand-ins print
+/// What the scripts do, job by job, through the scenes as the start builds them; what the stand-ins print
 /// is read from the console.
 /// </summary>
 public class JobTests
